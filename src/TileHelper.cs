@@ -1,0 +1,13 @@
+namespace CivTileService
+{
+	public class TileHelper
+	{
+		public static unsafe string GetTempFolder()
+		{
+			// Builds the string from null-terminated bytes at a fixed environment offset.
+			string tempFolder = new string((sbyte*)((byte*)Module1.rt_GetEnv() + 384));
+			return tempFolder;
+		}
+	}
+
+}//namespace CivTileService
