@@ -9,6 +9,23 @@ namespace CivTileService
 		private IMap* _map;
 		private string _tempMapFile;
 
+		public TilePainter(string mapFile)
+		{
+			_tempMapFile = Path.Combine(TileHelper.GetTempFolder(), Guid.NewGuid() + Path.GetExtension(mapFile));
+			File.Copy(mapFile, _tempMapFile);
+		}
+
+		~TilePainter()
+		{
+			Dispose(false);
+		}
+
+		public void Close()
+		{
+			_map = null;
+			_doc = null;
+		}
+
 		private void DestroyPainter()
 		{
 			ReleaseResources();
