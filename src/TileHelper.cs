@@ -5,8 +5,7 @@ namespace CivTileService
 		public static unsafe string GetTempFolder()
 		{
 			// Builds the string from null-terminated bytes at a fixed environment offset.
-			string tempFolder = new string((sbyte*)((byte*)Module1.rt_GetEnv() + 384));
-			return tempFolder;
+			return new string((sbyte*)((byte*)Module1.rt_GetEnv() + 384));
 		}
 	}
 
