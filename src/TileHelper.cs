@@ -5,7 +5,7 @@ namespace CivTileService
 		public static unsafe string GetTempFolder()
 		{
 			// Builds the string from null-terminated bytes at a fixed environment offset.
-			return new string((sbyte*)((byte*)Module1.rt_GetEnv() + 384));
+			return new string((sbyte*)(Module1.rt_GetEnv() + 384));
 		}
 	}
 
